@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Xml;
-using Microsoft.XLANGs.BaseTypes;
 using Microsoft.XLANGs.Core;
 using Microsoft.XLANGs.RuntimeTypes;
 
