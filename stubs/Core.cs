@@ -194,7 +194,7 @@ namespace Microsoft.XLANGs.Core
             switch (xsdType)
             {
                 case "int": return XmlConvert.ToInt32(text);
-                case "date": return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.Unspecified);
+                case "date": return XmlConvert.ToDateTimeOffset(text).DateTime;
                 default: return text;
             }
         }

@@ -45,12 +45,14 @@ namespace LeaveApp.Tests
 		}
 
 		[Fact]
-		public void UpdateCountsBothEndDatesAndRefusesMoreDaysThanAreLeft()
+		public void UpdateCountsBothEndDatesAndRefusesMoreDaysThanAreLeftOrAnEndBeforeTheStart()
 		{
 			Db.Employee(9001, 5);
 			EmployeeUtil util = new EmployeeUtil();
 
 			Assert.ThrowsAny<Exception>(() => util.UpdateLeaveRecord(Leave(9001, 6)));
+			Assert.Equal(5, Db.Balance(9001));
+			Assert.ThrowsAny<Exception>(() => util.UpdateLeaveRecord(Leave(9001, -2)));
 			Assert.Equal(5, Db.Balance(9001));
 
 			util.UpdateLeaveRecord(Leave(9001, 5));

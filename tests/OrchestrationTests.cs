@@ -8,12 +8,15 @@ namespace LeaveApp.Tests
 	// Each test hands a LeaveApp message to an orchestration as the host example does, then reads the database.
 	public class OrchestrationTests
 	{
-		// The sample LeaveApp (5 days, 2006-05-10 to 2006-05-14) for the employee given, less the node named.
-		private static string Message(int employee, string drop = null)
+		// The sample LeaveApp (5 days, 2006-05-10 to 2006-05-14) for the employee given, its dates in the zone
+		// given, less the node named.
+		private static string Message(int employee, string drop = null, string zone = "")
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LeaveApp.xml"));
 			doc.DocumentElement.SelectSingleNode("EmpID").InnerText = employee.ToString();
+			doc.DocumentElement.SelectSingleNode("LeaveStartDate").InnerText += zone;
+			doc.DocumentElement.SelectSingleNode("LeaveEndDate").InnerText += zone;
 			if (drop != null)
 			{
 				XmlNode node = doc.DocumentElement.SelectSingleNode(drop);
@@ -25,17 +28,17 @@ namespace LeaveApp.Tests
 		}
 
 		[Theory]
-		[InlineData("Compensate", 9101)]
-		[InlineData("ParallelCompensate", 9102)]
-		public void LeaveAvailableIsRecordedAndTakenOffTheBalance(string orchestration, int employee)
+		[InlineData("Compensate", 9101, "")]
+		[InlineData("ParallelCompensate", 9102, "+05:00")]
+		public void LeaveAvailableIsRecordedAndTakenOffTheBalance(string orchestration, int employee, string zone)
 		{
 			Db.Employee(employee, 7);
 
-			Assert.Equal("completed", LeaveHost.Program.Run(orchestration, Message(employee)));
+			Assert.Equal("completed", LeaveHost.Program.Run(orchestration, Message(employee, zone: zone)));
 
 			Assert.Equal(2, Db.Balance(employee));
 			Assert.Equal(1L, Db.Rows(employee));
-			// The promoted values arrive typed: EmpID as int, the dates as DateTime.
+			// The promoted values arrive typed: EmpID as int, the dates as DateTime, on the day written in any zone.
 			Assert.Equal(new DateTime(2006, 05, 10), Db.Scalar("SELECT leave_start_date FROM leave_history WHERE employee_id = @id", employee));
 			Assert.Equal(new DateTime(2006, 05, 14), Db.Scalar("SELECT leave_end_date FROM leave_history WHERE employee_id = @id", employee));
 		}

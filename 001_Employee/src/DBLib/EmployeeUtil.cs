@@ -28,6 +28,10 @@ namespace DBLib
 		public void UpdateLeaveRecord(LeaveHistoryData leaveData)
 		{
 			int days = (leaveData.LeaveEndDate.Date - leaveData.LeaveStartDate.Date).Days + 1;
+			if (days < 1)
+			{
+				throw new ArgumentException("The leave of employee " + leaveData.EmployeeID + " ends before it starts.");
+			}
 			using (NpgsqlConnection conn = Open())
 			using (NpgsqlCommand cmd = new NpgsqlCommand(
 				"UPDATE employee SET leave_available = leave_available - @days " +
