@@ -1021,7 +1021,7 @@ namespace Compensation
         {
             global::Microsoft.XLANGs.Core.Segment seg = _segments[2];
             Microsoft.XLANGs.Core.Context ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
-            Compensate.__txUpdateScope_4 svcCtx = (Compensate.__txUpdateScope_4)_stateMgrs[4];
+            Compensate.__txUpdateScope_4 __scopectx4 = (Compensate.__txUpdateScope_4)_stateMgrs[4];
             global::Compensation.Compensate.__txInsertScope_3 __scopectx3 = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
             global::Compensation.Compensate.__txLR_2 __scopectx2 = (global::Compensation.Compensate.__txLR_2)_stateMgrs[2];
             global::Compensation.Compensate.__Compensate_1 __scopectx1 = (global::Compensation.Compensate.__Compensate_1)_stateMgrs[1];
@@ -1084,15 +1084,15 @@ namespace Compensation
                     }
                     goto case 6;
                 case 6:
-                    svcCtx = new global::Compensation.Compensate.__txUpdateScope_4(this);
-                    _stateMgrs[4] = svcCtx;
+                    __scopectx4 = new global::Compensation.Compensate.__txUpdateScope_4(this);
+                    _stateMgrs[4] = __scopectx4;
                     if (!PostProgressInc(seg, ctx, 7))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     goto case 7;
                 case 7:
-                    __scopectx2.StartContext(seg, svcCtx);
+                    __scopectx2.StartContext(seg, __scopectx4);
                     if (!PostProgressInc(seg, ctx, 8))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -1104,9 +1104,9 @@ namespace Compensation
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     Tracker.FireEvent(__eventLocations[23], __eventData[7], _stateMgrs[2].TrackDataStream);
-                    svcCtx.Finally();
-                    if (svcCtx != null) svcCtx.__empUtil = null;
-                    if (svcCtx != null) svcCtx.__leaveHistory = null;
+                    __scopectx4.Finally();
+                    if (__scopectx4 != null) __scopectx4.__empUtil = null;
+                    if (__scopectx4 != null) __scopectx4.__leaveHistory = null;
                     if (this.IsDebugged)
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1143,13 +1143,13 @@ namespace Compensation
         {
             global::Microsoft.XLANGs.Core.Segment seg = _segments[3];
             Microsoft.XLANGs.Core.Context ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[3];
-            global::Compensation.Compensate.__txInsertScope_3 svcCtx = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
+            global::Compensation.Compensate.__txInsertScope_3 __scopectx3 = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
             global::Compensation.Compensate.__txLR_2 __scopectx2 = (global::Compensation.Compensate.__txLR_2)_stateMgrs[2];
             global::Compensation.Compensate.__Compensate_1 __scopectx1 = (global::Compensation.Compensate.__Compensate_1)_stateMgrs[1];
             switch (seg.Progress)
             {
                 case 0:
-                    if (!svcCtx.LockRead(0, seg))
+                    if (!__scopectx3.LockRead(0, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1159,7 +1159,7 @@ namespace Compensation
                     }
                     goto case 1;
                 case 1:
-                    if (!svcCtx.LockWrite(1, seg))
+                    if (!__scopectx3.LockWrite(1, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1169,7 +1169,7 @@ namespace Compensation
                     }
                     goto case 2;
                 case 2:
-                    if (!svcCtx.LockWrite(2, seg))
+                    if (!__scopectx3.LockWrite(2, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1179,7 +1179,7 @@ namespace Compensation
                     }
                     goto case 3;
                 case 3:
-                    if (!svcCtx.LockWrite(3, seg))
+                    if (!__scopectx3.LockWrite(3, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1189,9 +1189,9 @@ namespace Compensation
                     }
                     goto case 4;
                 case 4:
-                    svcCtx.__leaveHistory = (DBLib.LeaveHistoryData)ctx.SaveObject(__scopectx1.__leaveHistory, 0);
-                    svcCtx.__empUtil = (DBLib.EmployeeUtil)ctx.SaveObject(__scopectx1.__empUtil, 1);
-                    svcCtx.__insertToken = (int)__scopectx1.__insertToken;
+                    __scopectx3.__leaveHistory = (DBLib.LeaveHistoryData)ctx.SaveObject(__scopectx1.__leaveHistory, 0);
+                    __scopectx3.__empUtil = (DBLib.EmployeeUtil)ctx.SaveObject(__scopectx1.__empUtil, 1);
+                    __scopectx3.__insertToken = (int)__scopectx1.__insertToken;
                     ctx.PrologueCompleted = true;
                     if (!PostProgressInc(seg, ctx, 5))
                     {
@@ -1229,7 +1229,7 @@ namespace Compensation
                     }
                     goto case 8;
                 case 8:
-                    svcCtx.__leaveHistory.EmployeeID = (int)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.EmpID));
+                    __scopectx3.__leaveHistory.EmployeeID = (int)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.EmpID));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 9))
                     {
@@ -1237,7 +1237,7 @@ namespace Compensation
                     }
                     goto case 9;
                 case 9:
-                    svcCtx.__leaveHistory.LeaveStartDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveStartDate));
+                    __scopectx3.__leaveHistory.LeaveStartDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveStartDate));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 10))
                     {
@@ -1245,7 +1245,7 @@ namespace Compensation
                     }
                     goto case 10;
                 case 10:
-                    svcCtx.__leaveHistory.LeaveEndDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveEndDate));
+                    __scopectx3.__leaveHistory.LeaveEndDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveEndDate));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 11))
                     {
@@ -1253,7 +1253,7 @@ namespace Compensation
                     }
                     goto case 11;
                 case 11:
-                    svcCtx.__leaveHistory.LeaveReason = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.Reason));
+                    __scopectx3.__leaveHistory.LeaveReason = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.Reason));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 12))
                     {
@@ -1261,7 +1261,7 @@ namespace Compensation
                     }
                     goto case 12;
                 case 12:
-                    svcCtx.__leaveHistory.LeaveType = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveType));
+                    __scopectx3.__leaveHistory.LeaveType = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveType));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 13))
                     {
@@ -1269,7 +1269,7 @@ namespace Compensation
                     }
                     goto case 13;
                 case 13:
-                    svcCtx.__insertToken = (int)svcCtx.__empUtil.InsertLeaveHistoryRecord(svcCtx.__leaveHistory);
+                    __scopectx3.__insertToken = (int)__scopectx3.__empUtil.InsertLeaveHistoryRecord(__scopectx3.__leaveHistory);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 14))
                     {
@@ -1277,7 +1277,7 @@ namespace Compensation
                     }
                     goto case 14;
                 case 14:
-                    if (!svcCtx.CleanupAndPrepareToCommit(seg))
+                    if (!__scopectx3.CleanupAndPrepareToCommit(seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1291,7 +1291,7 @@ namespace Compensation
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    svcCtx.OnCommit();
+                    __scopectx3.OnCommit();
                     goto case 16;
                 case 16:
                     seg.SegmentDone();
@@ -1307,7 +1307,7 @@ namespace Compensation
         {
             global::Microsoft.XLANGs.Core.Segment seg = _segments[4];
             Microsoft.XLANGs.Core.Context ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[3];
-            global::Compensation.Compensate.__txInsertScope_3 svcCtx = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
+            global::Compensation.Compensate.__txInsertScope_3 __scopectx3 = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
             switch (seg.Progress)
             {
                 case 0:
@@ -1359,7 +1359,7 @@ namespace Compensation
                     }
                     goto case 5;
                 case 5:
-                    svcCtx.__empUtil.DeleteEmployeeLeaveHistory(svcCtx.__leaveHistory, svcCtx.__insertToken);
+                    __scopectx3.__empUtil.DeleteEmployeeLeaveHistory(__scopectx3.__leaveHistory, __scopectx3.__insertToken);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 6))
                     {
@@ -1393,13 +1393,13 @@ namespace Compensation
         {
             global::Microsoft.XLANGs.Core.Segment seg = _segments[5];
             Microsoft.XLANGs.Core.Context ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[4];
-            Compensate.__txUpdateScope_4 svcCtx = (Compensate.__txUpdateScope_4)_stateMgrs[4];
+            Compensate.__txUpdateScope_4 __scopectx4 = (Compensate.__txUpdateScope_4)_stateMgrs[4];
             global::Compensation.Compensate.__txLR_2 __scopectx2 = (global::Compensation.Compensate.__txLR_2)_stateMgrs[2];
             global::Compensation.Compensate.__Compensate_1 __scopectx1 = (global::Compensation.Compensate.__Compensate_1)_stateMgrs[1];
             switch (seg.Progress)
             {
                 case 0:
-                    if (!svcCtx.LockRead(0, seg))
+                    if (!__scopectx4.LockRead(0, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1409,7 +1409,7 @@ namespace Compensation
                     }
                     goto case 1;
                 case 1:
-                    if (!svcCtx.LockWrite(1, seg))
+                    if (!__scopectx4.LockWrite(1, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1419,7 +1419,7 @@ namespace Compensation
                     }
                     goto case 2;
                 case 2:
-                    if (!svcCtx.LockWrite(2, seg))
+                    if (!__scopectx4.LockWrite(2, seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1429,8 +1429,8 @@ namespace Compensation
                     }
                     goto case 3;
                 case 3:
-                    svcCtx.__leaveHistory = (DBLib.LeaveHistoryData)ctx.SaveObject(__scopectx1.__leaveHistory, 0);
-                    svcCtx.__empUtil = (DBLib.EmployeeUtil)ctx.SaveObject(__scopectx1.__empUtil, 1);
+                    __scopectx4.__leaveHistory = (DBLib.LeaveHistoryData)ctx.SaveObject(__scopectx1.__leaveHistory, 0);
+                    __scopectx4.__empUtil = (DBLib.EmployeeUtil)ctx.SaveObject(__scopectx1.__empUtil, 1);
                     ctx.PrologueCompleted = true;
                     if (!PostProgressInc(seg, ctx, 4))
                     {
@@ -1449,7 +1449,7 @@ namespace Compensation
                     }
                     goto case 5;
                 case 5:
-                    System.Diagnostics.EventLog.WriteEntry("Update -> Employee Data", "Leave record has been updated \n for EmployeeID" + System.Convert.ToString(svcCtx.__leaveHistory.EmployeeID));
+                    System.Diagnostics.EventLog.WriteEntry("Update -> Employee Data", "Leave record has been updated \n for EmployeeID" + System.Convert.ToString(__scopectx4.__leaveHistory.EmployeeID));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 6))
                     {
@@ -1468,7 +1468,7 @@ namespace Compensation
                     }
                     goto case 7;
                 case 7:
-                    svcCtx.__leaveHistory.EmployeeID = (int)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.EmpID));
+                    __scopectx4.__leaveHistory.EmployeeID = (int)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.EmpID));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 8))
                     {
@@ -1476,7 +1476,7 @@ namespace Compensation
                     }
                     goto case 8;
                 case 8:
-                    svcCtx.__leaveHistory.LeaveStartDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveStartDate));
+                    __scopectx4.__leaveHistory.LeaveStartDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveStartDate));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 9))
                     {
@@ -1484,7 +1484,7 @@ namespace Compensation
                     }
                     goto case 9;
                 case 9:
-                    svcCtx.__leaveHistory.LeaveEndDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveEndDate));
+                    __scopectx4.__leaveHistory.LeaveEndDate = (System.DateTime)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveEndDate));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 10))
                     {
@@ -1492,7 +1492,7 @@ namespace Compensation
                     }
                     goto case 10;
                 case 10:
-                    svcCtx.__leaveHistory.LeaveReason = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.Reason));
+                    __scopectx4.__leaveHistory.LeaveReason = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.Reason));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 11))
                     {
@@ -1500,7 +1500,7 @@ namespace Compensation
                     }
                     goto case 11;
                 case 11:
-                    svcCtx.__leaveHistory.LeaveType = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveType));
+                    __scopectx4.__leaveHistory.LeaveType = (string)__scopectx1.__LeaveAppIn.GetPropertyValueThrows(typeof(global::Compensation.PropertySchema.LeaveType));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 12))
                     {
@@ -1508,7 +1508,7 @@ namespace Compensation
                     }
                     goto case 12;
                 case 12:
-                    svcCtx.__empUtil.UpdateLeaveRecord(svcCtx.__leaveHistory);
+                    __scopectx4.__empUtil.UpdateLeaveRecord(__scopectx4.__leaveHistory);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 13))
                     {
@@ -1516,7 +1516,7 @@ namespace Compensation
                     }
                     goto case 13;
                 case 13:
-                    if (!svcCtx.CleanupAndPrepareToCommit(seg))
+                    if (!__scopectx4.CleanupAndPrepareToCommit(seg))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
@@ -1530,7 +1530,7 @@ namespace Compensation
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    svcCtx.OnCommit();
+                    __scopectx4.OnCommit();
                     goto case 15;
                 case 15:
                     seg.SegmentDone();
@@ -1546,7 +1546,7 @@ namespace Compensation
         {
             global::Microsoft.XLANGs.Core.Segment seg = _segments[6];
             Microsoft.XLANGs.Core.Context ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
-            global::Compensation.Compensate.__txInsertScope_3 svcCtx = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
+            global::Compensation.Compensate.__txInsertScope_3 __scopectx3 = (global::Compensation.Compensate.__txInsertScope_3)_stateMgrs[3];
             global::Compensation.Compensate.__txLR_2 __scopectx2 = (global::Compensation.Compensate.__txLR_2)_stateMgrs[2];
             switch (seg.Progress)
             {
