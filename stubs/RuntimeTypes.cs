@@ -8,8 +8,8 @@ namespace Microsoft.XLANGs.RuntimeTypes
     [Flags]
     public enum Operation
     {
-        Start = 1, End = 2, Body = 4, Receive = 8, Scope = 16, Expression = 32, Parallel = 64,
-        Compensation = 128, Catch = 256, Compensate = 512, ChildCompensation = 1024
+        Start = 1, End = 2, Body = 4, Compensation = 8, Receive = 16, Scope = 32, Expression = 64,
+        Compensate = 128, Parallel = 256, Catch = 2097152, ChildCompensation = 8388608
     }
 
     public class Location

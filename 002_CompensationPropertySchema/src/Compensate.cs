@@ -24,8 +24,8 @@ namespace Compensation
     #pragma warning disable 162, 219, 436
 
     [System.Serializable]
-    [Microsoft.XLANGs.BaseTypes.ServiceAttribute((EXLangSAccess)(4), (EXLangSServiceInfo)(8))]
-    [Microsoft.XLANGs.BaseTypes.ServicePortsAttribute(new EXLangSParameter[] { ((EXLangSParameter)(66)) }, new Type[] { typeof(Compensation.WSSReceivePortType) }, new string[] { "LeaveAppInPort" }, new Type[] { null })]
+    [Microsoft.XLANGs.BaseTypes.ServiceAttribute(EXLangSAccess.eInternal, (EXLangSServiceInfo)(8))]
+    [Microsoft.XLANGs.BaseTypes.ServicePortsAttribute(new EXLangSParameter[] { EXLangSParameter.ePort | EXLangSParameter.eImplements }, new Type[] { typeof(Compensation.WSSReceivePortType) }, new string[] { "LeaveAppInPort" }, new Type[] { null })]
     [Microsoft.XLANGs.BaseTypes.ServiceCallTreeAttribute(new Type[] { }, new Type[] { }, new Type[] { })]
     [Microsoft.XLANGs.BaseTypes.BPELExportableAttribute(false)]
     [Microsoft.XLANGs.BaseTypes.ActivationPredicateAttribute(0, new bool[] { true, true }, new Type[] { typeof(Compensation.PropertySchema.Status), typeof(Compensation.PropertySchema.Status) }, new EXLangPredicateOperator[] { (EXLangPredicateOperator)(3), (EXLangPredicateOperator)(3) }, new object[] { "APPROVED", "REJECTED" })]
@@ -379,7 +379,7 @@ namespace Compensation
 </om:MetaModel>
 ";
 
-        public readonly static EXLangSAccess __access = (EXLangSAccess)(4);
+        public readonly static EXLangSAccess __access = EXLangSAccess.eInternal;
        
         public readonly static bool __execable = false;
 
@@ -432,7 +432,7 @@ namespace Compensation
             }
         }
 
-        [Microsoft.XLANGs.BaseTypes.CallCompensationAttribute((EXLangSCallCompensationInfo)(0), new string[] { }, new string[] { })]
+        [Microsoft.XLANGs.BaseTypes.CallCompensationAttribute(EXLangSCallCompensationInfo.eNone, new string[] { }, new string[] { })]
         public static void __bodyProxy()
         {
             return ;
@@ -473,7 +473,7 @@ namespace Compensation
         }
 
         [Microsoft.XLANGs.Core.UserVariableAttribute("LeaveAppInPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute((EXLangSParameter)(64))]
+        [Microsoft.XLANGs.BaseTypes.PortAttribute(EXLangSParameter.ePort)]
         [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
 		internal WSSReceivePortType LeaveAppInPort;
 
@@ -687,15 +687,15 @@ namespace Compensation
             new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.Scope),
             new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.Expression),
             new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Expression),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(9)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(10)),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.Compensation),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Compensation),
             new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Scope),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(2097153)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(129)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(8388609)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(8388610)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(130)),
-            new global::Microsoft.XLANGs.RuntimeTypes.EventData((global::Microsoft.XLANGs.RuntimeTypes.Operation)(2097154)),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.Catch),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.Compensate),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.Start | global::Microsoft.XLANGs.RuntimeTypes.Operation.ChildCompensation),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.ChildCompensation),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Compensate),
+            new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Catch),
             new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Body)};
 
         public override global::Microsoft.XLANGs.RuntimeTypes.Location[] EventLocations
@@ -1899,7 +1899,7 @@ namespace Compensation
         {
         public PredicateSet0_0() : base(1)
         {
-        Add(new global::Microsoft.XLANGs.Core.FullySpecifiedPredicate(global::Compensation.Compensate._prop_Compensation_PropertySchema_Status, (global::Microsoft.XLANGs.Core.PredicateBase.Operators)(5), "APPROVED"));
+        Add(new global::Microsoft.XLANGs.Core.FullySpecifiedPredicate(global::Compensation.Compensate._prop_Compensation_PropertySchema_Status, global::Microsoft.XLANGs.Core.PredicateBase.Operators.NotEquals, "APPROVED"));
         }
         }
 
@@ -1907,7 +1907,7 @@ namespace Compensation
         {
         public PredicateSet0_1() : base(1)
         {
-        Add(new global::Microsoft.XLANGs.Core.FullySpecifiedPredicate(global::Compensation.Compensate._prop_Compensation_PropertySchema_Status, (global::Microsoft.XLANGs.Core.PredicateBase.Operators)(5), "REJECTED"));
+        Add(new global::Microsoft.XLANGs.Core.FullySpecifiedPredicate(global::Compensation.Compensate._prop_Compensation_PropertySchema_Status, global::Microsoft.XLANGs.Core.PredicateBase.Operators.NotEquals, "REJECTED"));
         }
         }
     }
