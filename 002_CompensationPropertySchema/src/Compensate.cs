@@ -729,7 +729,6 @@ namespace Compensation
 
         private void ConstructorHelper()
         {
-            Compensate svc = this;
             _segments = new Segment[]
             {
                 new Microsoft.XLANGs.Core.Segment(segment0, 0, 0, 0),
@@ -784,7 +783,7 @@ namespace Compensation
             switch (seg.Progress)
             {
                 case 0:
-                    LeaveAppInPort = new WSSReceivePortType(0, (Microsoft.XLANGs.Core.IServiceProxy)this);                    
+                    LeaveAppInPort = new WSSReceivePortType(0, this);                    
                     ctx.PrologueCompleted = true;
                     svcCtx.__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(ActivationSubGuids[0], LeaveAppInPort, this);
                     if (!PostProgressInc(seg, ctx, 1))
@@ -852,7 +851,7 @@ namespace Compensation
                 case 0:
                     __scopectx1.__leaveHistory = null;
                     __scopectx1.__empUtil = null;
-                    __scopectx1.__insertToken = (int)0;
+                    __scopectx1.__insertToken = 0;
                     ctx.PrologueCompleted = true;
                     if (!PostProgressInc(seg, ctx, 1))
                     {
@@ -910,7 +909,7 @@ namespace Compensation
                     }
                     Microsoft.XLANGs.RuntimeTypes.EventData __eventData5 = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
 
-                    __eventData5.Messages.Add((Microsoft.XLANGs.BaseTypes.XLANGMessage)__scopectx1.__LeaveAppIn);
+                    __eventData5.Messages.Add(__scopectx1.__LeaveAppIn);
                     __eventData5.PortName = "LeaveAppInPort";
                     Tracker.FireEvent(__eventLocations[2], __eventData5, _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged)
@@ -935,7 +934,7 @@ namespace Compensation
                     }
                     goto case 7;
                 case 7:
-                    __scopectx1.__insertToken = (int)0;
+                    __scopectx1.__insertToken = 0;
                     if (!PostProgressInc(seg, ctx, 8))
                     {
                         return global::Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -1191,7 +1190,7 @@ namespace Compensation
                 case 4:
                     __scopectx3.__leaveHistory = (DBLib.LeaveHistoryData)ctx.SaveObject(__scopectx1.__leaveHistory, 0);
                     __scopectx3.__empUtil = (DBLib.EmployeeUtil)ctx.SaveObject(__scopectx1.__empUtil, 1);
-                    __scopectx3.__insertToken = (int)__scopectx1.__insertToken;
+                    __scopectx3.__insertToken = __scopectx1.__insertToken;
                     ctx.PrologueCompleted = true;
                     if (!PostProgressInc(seg, ctx, 5))
                     {
@@ -1269,7 +1268,7 @@ namespace Compensation
                     }
                     goto case 13;
                 case 13:
-                    __scopectx3.__insertToken = (int)__scopectx3.__empUtil.InsertLeaveHistoryRecord(__scopectx3.__leaveHistory);
+                    __scopectx3.__insertToken = __scopectx3.__empUtil.InsertLeaveHistoryRecord(__scopectx3.__leaveHistory);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!PostProgressInc(seg, ctx, 14))
                     {
@@ -1746,8 +1745,6 @@ namespace Compensation
 
             public override void Finally()
             {
-                Compensate svc = (Compensate)_service;
-
                 base.Finally();
             }
         }
