@@ -601,7 +601,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			Microsoft.XLANGs.Core.Segment __segment = _segments[0];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[0];
             __ParallelCompensate_root_0 rootContext = (__ParallelCompensate_root_0)_stateMgrs[0];
-			__ParallelCompensate_1 atomicscope_ctx_0 = (__ParallelCompensate_1)_stateMgrs[1];
+			__ParallelCompensate_1 __ParallelCompensate_1_ctx = (__ParallelCompensate_1)_stateMgrs[1];
 			__txInsertion_3 __txInsertion_3_ctx = (__txInsertion_3)_stateMgrs[3];	
 			switch (__segment.Progress)
 			{					
@@ -610,11 +610,11 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 					if ((stopOn & Microsoft.XLANGs.Core.StopConditions.Initialized) != 0) return Microsoft.XLANGs.Core.StopConditions.Initialized;
 					goto case 1;					
 				case 1: 
-			atomicscope_ctx_0 = new __ParallelCompensate_1(this);
-						_stateMgrs[1] = atomicscope_ctx_0;					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__ParallelCompensate_1_ctx = new __ParallelCompensate_1(this);
+						_stateMgrs[1] = __ParallelCompensate_1_ctx;					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			((Microsoft.XLANGs.Core.Context)rootContext).StartContext(__segment, (Microsoft.XLANGs.Core.Context)atomicscope_ctx_0);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			((Microsoft.XLANGs.Core.Context)rootContext).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 3: 
 			// Deallocate stuff we don't need anymore
@@ -627,19 +627,19 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			{
 				__txInsertion_3_ctx.__leaveHistory = null;
 			}
-			if(atomicscope_ctx_0 != null)
+			if(__ParallelCompensate_1_ctx != null)
 			{
-				atomicscope_ctx_0.__empUtil = null;
+				__ParallelCompensate_1_ctx.__empUtil = null;
 			}
-			if(atomicscope_ctx_0 != null)
+			if(__ParallelCompensate_1_ctx != null)
 			{
-				atomicscope_ctx_0.__leaveHistory = null;
+				__ParallelCompensate_1_ctx.__leaveHistory = null;
 			}
 
-			if(atomicscope_ctx_0 != null && atomicscope_ctx_0.__LeaveInfo != null)
+			if(__ParallelCompensate_1_ctx != null && __ParallelCompensate_1_ctx.__LeaveInfo != null)
 			{
-				atomicscope_ctx_0.UnrefMessage(atomicscope_ctx_0.__LeaveInfo);
-				atomicscope_ctx_0.__LeaveInfo = null;
+				__ParallelCompensate_1_ctx.UnrefMessage(__ParallelCompensate_1_ctx.__LeaveInfo);
+				__ParallelCompensate_1_ctx.__LeaveInfo = null;
 			}
 
 			if(!((Microsoft.XLANGs.Core.Context)rootContext).CleanupAndPrepareToCommit(__segment))
@@ -647,7 +647,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
-			((Microsoft.XLANGs.Core.Context)atomicscope_ctx_0).Finally();
+			((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).Finally();
 				base.ServiceDone(__segment, (Microsoft.XLANGs.Core.Context)_stateMgrs[0]);
 				((Microsoft.XLANGs.Core.Context)rootContext).OnCommit();
 			break;
@@ -661,12 +661,12 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			Microsoft.XLANGs.Core.Segment __segment = _segments[1];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[1];
             __ParallelCompensate_root_0 rootContext = (__ParallelCompensate_root_0)_stateMgrs[0];
-			__ParallelCompensate_1 atomicscope_ctx_0 = (__ParallelCompensate_1)_stateMgrs[1];
+			__ParallelCompensate_1 __ParallelCompensate_1_ctx = (__ParallelCompensate_1)_stateMgrs[1];
 			__txMainScope_2 __txMainScope_2_ctx = (__txMainScope_2)_stateMgrs[2];	
 			switch (__segment.Progress)
 			{					
 				case 0: 
-			atomicscope_ctx_0.__leaveHistory =  null ; atomicscope_ctx_0.__empUtil =  null ;atomicscope_ctx_0.__insertToken =  0 ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__ParallelCompensate_1_ctx.__leaveHistory =  null ; __ParallelCompensate_1_ctx.__empUtil =  null ;__ParallelCompensate_1_ctx.__insertToken =  0 ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 1;					
 				case 1: 
 			if (!PreProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -679,32 +679,32 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 3;					
 				case 3: 
-			if(!LeavePortIn.GetMessageId(rootContext.__subWrapper0.getSubscription(this), __segment, atomicscope_ctx_0, out __InboundEnvelope)) 
+			if(!LeavePortIn.GetMessageId(rootContext.__subWrapper0.getSubscription(this), __segment, __ParallelCompensate_1_ctx, out __InboundEnvelope)) 
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
-			if(atomicscope_ctx_0.__LeaveInfo != null)
+			if(__ParallelCompensate_1_ctx.__LeaveInfo != null)
 			{
-				atomicscope_ctx_0.UnrefMessage(atomicscope_ctx_0.__LeaveInfo);
+				__ParallelCompensate_1_ctx.UnrefMessage(__ParallelCompensate_1_ctx.__LeaveInfo);
 			}
-						atomicscope_ctx_0.__LeaveInfo = new __messagetype_Compensation_LeaveApp ("LeaveInfo", atomicscope_ctx_0);
-						atomicscope_ctx_0.RefMessage(atomicscope_ctx_0.__LeaveInfo);
-			LeavePortIn.ReceiveMessage( 0, __InboundEnvelope, atomicscope_ctx_0.__LeaveInfo, null, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], __segment );			if(LeavePortIn != null) { 
-			LeavePortIn.Close(atomicscope_ctx_0, __segment ); 
+						__ParallelCompensate_1_ctx.__LeaveInfo = new __messagetype_Compensation_LeaveApp ("LeaveInfo", __ParallelCompensate_1_ctx);
+						__ParallelCompensate_1_ctx.RefMessage(__ParallelCompensate_1_ctx.__LeaveInfo);
+			LeavePortIn.ReceiveMessage( 0, __InboundEnvelope, __ParallelCompensate_1_ctx.__LeaveInfo, null, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], __segment );			if(LeavePortIn != null) { 
+			LeavePortIn.Close(__ParallelCompensate_1_ctx, __segment ); 
 			LeavePortIn = null; }					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
 			if (!PreProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 			Microsoft.XLANGs.RuntimeTypes.EventData __eventData0 = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
-			__eventData0.Messages.Add(atomicscope_ctx_0.__LeaveInfo);
+			__eventData0.Messages.Add(__ParallelCompensate_1_ctx.__LeaveInfo);
 			__eventData0.PortName = "LeavePortIn";
 			this.Tracker.FireEvent( __eventLocations[2] , __eventData0 , _stateMgrs[1].TrackDataStream);
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 5;					
 				case 5: 
-			atomicscope_ctx_0.__leaveHistory =  new DBLib.LeaveHistoryData() ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 6)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__ParallelCompensate_1_ctx.__leaveHistory =  new DBLib.LeaveHistoryData() ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 6)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 6;					
 				case 6: 
-			atomicscope_ctx_0.__empUtil =  new DBLib.EmployeeUtil() ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 7)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__ParallelCompensate_1_ctx.__empUtil =  new DBLib.EmployeeUtil() ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 7)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 7;					
 				case 7: 
 			if (!PreProgressInc(__segment, __currentContext, 8)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -716,7 +716,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 						_stateMgrs[2] = __txMainScope_2_ctx;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 9;					
 				case 9: 
-			((Microsoft.XLANGs.Core.Context)atomicscope_ctx_0).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx);					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx);					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 10: 
 			if (!PreProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -732,13 +732,13 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				case 12: 
 			
 			
-			if(!((Microsoft.XLANGs.Core.Context)atomicscope_ctx_0).CleanupAndPrepareToCommit(__segment))
+			if(!((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 13)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 13;					
 				case 13: 
 			if (!PreProgressInc(__segment, __currentContext, 14)) return Microsoft.XLANGs.Core.StopConditions.Paused;
-						((Microsoft.XLANGs.Core.Context)atomicscope_ctx_0).OnCommit();
+						((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).OnCommit();
 					goto case 14;
 				case 14: 
 						__segment.SegmentDone(); _segments[0].PredecessorDone(this);			break;}			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -748,7 +748,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 		{
 			Microsoft.XLANGs.Core.Segment __segment = _segments[2];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
-			__ParallelCompensate_1 atomicscope_ctx_0 = (__ParallelCompensate_1)_stateMgrs[1];
+			__ParallelCompensate_1 __ParallelCompensate_1_ctx = (__ParallelCompensate_1)_stateMgrs[1];
 			__txMainScope_2 __txMainScope_2_ctx = (__txMainScope_2)_stateMgrs[2];	
 						switch (__segment.Progress)				{					case 0: 					__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 1;					
@@ -814,7 +814,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 		{
 			Microsoft.XLANGs.Core.Segment __segment = _segments[4];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[3];
-			__ParallelCompensate_1 atomicscope_ctx_0 = (__ParallelCompensate_1)_stateMgrs[1];
+			__ParallelCompensate_1 __ParallelCompensate_1_ctx = (__ParallelCompensate_1)_stateMgrs[1];
 			__txMainScope_2 __txMainScope_2_ctx = (__txMainScope_2)_stateMgrs[2];
 			__txInsertion_3 __txInsertion_3_ctx = (__txInsertion_3)_stateMgrs[3];	
 			switch (__segment.Progress)
@@ -840,7 +840,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
-			__txInsertion_3_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(atomicscope_ctx_0.__leaveHistory, 0); __txInsertion_3_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(atomicscope_ctx_0.__empUtil, 1);__txInsertion_3_ctx.__insertToken =  atomicscope_ctx_0.__insertToken ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txInsertion_3_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);__txInsertion_3_ctx.__insertToken =  __ParallelCompensate_1_ctx.__insertToken ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 5;					
 				case 5: 
 			if (!PreProgressInc(__segment, __currentContext, 6)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -856,19 +856,19 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 8;					
 				case 8: 
-			__txInsertion_3_ctx.__leaveHistory.EmployeeID =  (int)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.EmpID));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory.EmployeeID =  (int)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.EmpID));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 9;					
 				case 9: 
-			__txInsertion_3_ctx.__leaveHistory.LeaveStartDate =  (System.DateTime)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveStartDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory.LeaveStartDate =  (System.DateTime)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveStartDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 10;					
 				case 10: 
-			__txInsertion_3_ctx.__leaveHistory.LeaveEndDate =  (System.DateTime)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveEndDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory.LeaveEndDate =  (System.DateTime)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveEndDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 11;					
 				case 11: 
-			__txInsertion_3_ctx.__leaveHistory.LeaveReason =  (string)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.Reason));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 12)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory.LeaveReason =  (string)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.Reason));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 12)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 12;					
 				case 12: 
-			__txInsertion_3_ctx.__leaveHistory.LeaveType =  (string)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveType));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 13)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory.LeaveType =  (string)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveType));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 13)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 13;					
 				case 13: 
 			__txInsertion_3_ctx.__insertToken =  __txInsertion_3_ctx.__empUtil.InsertLeaveHistoryRecord(__txInsertion_3_ctx.__leaveHistory) ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 14)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -970,7 +970,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			Microsoft.XLANGs.Core.Segment __segment = _segments[7];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[4];
 			__txUpdation_4 __txUpdation_4_ctx = (__txUpdation_4)_stateMgrs[4];
-			__ParallelCompensate_1 atomicscope_ctx_0 = (__ParallelCompensate_1)_stateMgrs[1];
+			__ParallelCompensate_1 __ParallelCompensate_1_ctx = (__ParallelCompensate_1)_stateMgrs[1];
 			__txMainScope_2 __txMainScope_2_ctx = (__txMainScope_2)_stateMgrs[2];	
 			switch (__segment.Progress)
 			{					
@@ -990,7 +990,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 3;					
 				case 3: 
-			__txUpdation_4_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(atomicscope_ctx_0.__leaveHistory, 0); __txUpdation_4_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(atomicscope_ctx_0.__empUtil, 1);						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txUpdation_4_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
 			if (!PreProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -1006,19 +1006,19 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 7;					
 				case 7: 
-			__txUpdation_4_ctx.__leaveHistory.EmployeeID =  (int)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.EmpID));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 8)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory.EmployeeID =  (int)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.EmpID));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 8)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 8;					
 				case 8: 
-			__txUpdation_4_ctx.__leaveHistory.LeaveStartDate =  (System.DateTime)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveStartDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory.LeaveStartDate =  (System.DateTime)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveStartDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 9;					
 				case 9: 
-			__txUpdation_4_ctx.__leaveHistory.LeaveEndDate =  (System.DateTime)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveEndDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory.LeaveEndDate =  (System.DateTime)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveEndDate));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 10;					
 				case 10: 
-			__txUpdation_4_ctx.__leaveHistory.LeaveReason =  (string)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.Reason));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory.LeaveReason =  (string)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.Reason));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 11;					
 				case 11: 
-			__txUpdation_4_ctx.__leaveHistory.LeaveType =  (string)atomicscope_ctx_0.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveType));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 12)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory.LeaveType =  (string)__ParallelCompensate_1_ctx.__LeaveInfo.GetPropertyValueThrows(typeof(Compensation.PropertySchema.LeaveType));				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 12)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 12;					
 				case 12: 
 			__txUpdation_4_ctx.__empUtil.UpdateLeaveRecord ( __txUpdation_4_ctx.__leaveHistory ) ;				Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;					if (!PostProgressInc(__segment, __currentContext, 13)) return Microsoft.XLANGs.Core.StopConditions.Paused;
