@@ -120,8 +120,7 @@ namespace Compensation
 		
 		private void ConstructorHelper()
 		{
-            ParallelCompensate service = this;
-			service._segments = new Segment[] {
+			_segments = new Segment[] {
 				new Segment(new Segment.SegmentCode(this.segment0), 0, 0, 0),
 				new Segment(new Segment.SegmentCode(this.segment1), 1, 1, 1),
 				new Segment(new Segment.SegmentCode(this.segment2), 1, 2, 2),
@@ -606,7 +605,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			switch (__segment.Progress)
 			{					
 				case 0: 
-			LeavePortIn = new LeavePortInType(0, (Microsoft.XLANGs.Core.IServiceProxy) this );											__currentContext.PrologueCompleted = true;				rootContext.__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(ActivationSubGuids[0], LeavePortIn, (Microsoft.XLANGs.Core.Service)this);													if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			LeavePortIn = new LeavePortInType(0, this);											__currentContext.PrologueCompleted = true;				rootContext.__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(ActivationSubGuids[0], LeavePortIn, this);													if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					if ((stopOn & Microsoft.XLANGs.Core.StopConditions.Initialized) != 0) return Microsoft.XLANGs.Core.StopConditions.Initialized;
 					goto case 1;					
 				case 1: 
@@ -614,7 +613,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 						_stateMgrs[1] = __ParallelCompensate_1_ctx;					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			((Microsoft.XLANGs.Core.Context)rootContext).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			rootContext.StartContext(__segment, __ParallelCompensate_1_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 3: 
 			// Deallocate stuff we don't need anymore
@@ -642,14 +641,14 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				__ParallelCompensate_1_ctx.__LeaveInfo = null;
 			}
 
-			if(!((Microsoft.XLANGs.Core.Context)rootContext).CleanupAndPrepareToCommit(__segment))
+			if(!rootContext.CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
-			((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).Finally();
+			__ParallelCompensate_1_ctx.Finally();
 				base.ServiceDone(__segment, (Microsoft.XLANGs.Core.Context)_stateMgrs[0]);
-				((Microsoft.XLANGs.Core.Context)rootContext).OnCommit();
+				rootContext.OnCommit();
 			break;
 			}
 			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -716,7 +715,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 						_stateMgrs[2] = __txMainScope_2_ctx;					if (!PostProgressInc(__segment, __currentContext, 9)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 9;					
 				case 9: 
-			((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx);					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__ParallelCompensate_1_ctx.StartContext(__segment, __txMainScope_2_ctx);					if (!PostProgressInc(__segment, __currentContext, 10)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 10: 
 			if (!PreProgressInc(__segment, __currentContext, 11)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -732,13 +731,13 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				case 12: 
 			
 			
-			if(!((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).CleanupAndPrepareToCommit(__segment))
+			if(!__ParallelCompensate_1_ctx.CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 13)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 13;					
 				case 13: 
 			if (!PreProgressInc(__segment, __currentContext, 14)) return Microsoft.XLANGs.Core.StopConditions.Paused;
-						((Microsoft.XLANGs.Core.Context)__ParallelCompensate_1_ctx).OnCommit();
+						__ParallelCompensate_1_ctx.OnCommit();
 					goto case 14;
 				case 14: 
 						__segment.SegmentDone(); _segments[0].PredecessorDone(this);			break;}			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -758,7 +757,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 2;					
 				case 2: 
-			__segment.RunSegments(new Segment[] {_segments[3], _segments[6]}, (Microsoft.XLANGs.Core.Service)this);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__segment.RunSegments(new Segment[] {_segments[3], _segments[6]}, this);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 3: 
 			if (!PreProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -768,13 +767,13 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				case 4: 
 			
 			
-			if(!((Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx).CleanupAndPrepareToCommit(__segment))
+			if(!__txMainScope_2_ctx.CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 5;					
 				case 5: 
 			if (!PreProgressInc(__segment, __currentContext, 6)) return Microsoft.XLANGs.Core.StopConditions.Paused;
-						((Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx).OnCommit();
+						__txMainScope_2_ctx.OnCommit();
 					goto case 6;
 				case 6: 
 						__segment.SegmentDone(); _segments[1].PredecessorDone(this);			break;}			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -798,7 +797,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 						_stateMgrs[3] = __txInsertion_3_ctx;					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			((Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txMainScope_2_ctx.StartContext(__segment, __txInsertion_3_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 3: 
 			if (!PreProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -820,27 +819,27 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			switch (__segment.Progress)
 			{					
 				case 0: 
-			if(!((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).LockRead(0, _segments[4]))
+			if(!__txInsertion_3_ctx.LockRead(0, _segments[4]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 1;					
 				case 1: 
-			if(!((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).LockWrite(1, _segments[4]))
+			if(!__txInsertion_3_ctx.LockWrite(1, _segments[4]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			if(!((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).LockWrite(2, _segments[4]))
+			if(!__txInsertion_3_ctx.LockWrite(2, _segments[4]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 3;					
 				case 3: 
-			if(!((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).LockWrite(3, _segments[4]))
+			if(!__txInsertion_3_ctx.LockWrite(3, _segments[4]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
-			__txInsertion_3_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txInsertion_3_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);__txInsertion_3_ctx.__insertToken =  __ParallelCompensate_1_ctx.__insertToken ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txInsertion_3_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)__txInsertion_3_ctx.SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txInsertion_3_ctx.__empUtil =  (DBLib.EmployeeUtil)__txInsertion_3_ctx.SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);__txInsertion_3_ctx.__insertToken =  __ParallelCompensate_1_ctx.__insertToken ;						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 5;					
 				case 5: 
 			if (!PreProgressInc(__segment, __currentContext, 6)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -876,13 +875,13 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				case 14: 
 			
 			
-			if(!((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).CleanupAndPrepareToCommit(__segment))
+			if(!__txInsertion_3_ctx.CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 15)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 15;					
 				case 15: 
 			if (!PreProgressInc(__segment, __currentContext, 16)) return Microsoft.XLANGs.Core.StopConditions.Paused;
-						((Microsoft.XLANGs.Core.Context)__txInsertion_3_ctx).OnCommit();
+						__txInsertion_3_ctx.OnCommit();
 					goto case 16;
 				case 16: 
 						__segment.SegmentDone(); _segments[3].PredecessorDone(this);			break;}			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -946,7 +945,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 						_stateMgrs[4] = __txUpdation_4_ctx;					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			((Microsoft.XLANGs.Core.Context)__txMainScope_2_ctx).StartContext(__segment, (Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txMainScope_2_ctx.StartContext(__segment, __txUpdation_4_ctx);					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					return Microsoft.XLANGs.Core.StopConditions.Blocked;					
 				case 3: 
 			if (!PreProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -975,22 +974,22 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			switch (__segment.Progress)
 			{					
 				case 0: 
-			if(!((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).LockRead(0, _segments[7]))
+			if(!__txUpdation_4_ctx.LockRead(0, _segments[7]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 1)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 1;					
 				case 1: 
-			if(!((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).LockWrite(1, _segments[7]))
+			if(!__txUpdation_4_ctx.LockWrite(1, _segments[7]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 2)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 2;					
 				case 2: 
-			if(!((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).LockWrite(2, _segments[7]))
+			if(!__txUpdation_4_ctx.LockWrite(2, _segments[7]))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 3)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 3;					
 				case 3: 
-			__txUpdation_4_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txUpdation_4_ctx.__empUtil =  (DBLib.EmployeeUtil)((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
+			__txUpdation_4_ctx.__leaveHistory =  (DBLib.LeaveHistoryData)__txUpdation_4_ctx.SaveObject(__ParallelCompensate_1_ctx.__leaveHistory, 0); __txUpdation_4_ctx.__empUtil =  (DBLib.EmployeeUtil)__txUpdation_4_ctx.SaveObject(__ParallelCompensate_1_ctx.__empUtil, 1);						__currentContext.PrologueCompleted = true;					if (!PostProgressInc(__segment, __currentContext, 4)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 4;					
 				case 4: 
 			if (!PreProgressInc(__segment, __currentContext, 5)) return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -1026,13 +1025,13 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 				case 13: 
 			
 			
-			if(!((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).CleanupAndPrepareToCommit(__segment))
+			if(!__txUpdation_4_ctx.CleanupAndPrepareToCommit(__segment))
 				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 					if (!PostProgressInc(__segment, __currentContext, 14)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 14;					
 				case 14: 
 			if (!PreProgressInc(__segment, __currentContext, 15)) return Microsoft.XLANGs.Core.StopConditions.Paused;
-						((Microsoft.XLANGs.Core.Context)__txUpdation_4_ctx).OnCommit();
+						__txUpdation_4_ctx.OnCommit();
 					goto case 15;
 				case 15: 
 						__segment.SegmentDone(); _segments[6].PredecessorDone(this);			break;}			return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -1040,7 +1039,6 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 		
 		public Microsoft.XLANGs.Core.StopConditions segment8(Microsoft.XLANGs.Core.StopConditions stopOn)
 		{
-			bool insertionSucceeded;
 			Microsoft.XLANGs.Core.Segment __segment = _segments[8];
 			Microsoft.XLANGs.Core.Context __currentContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
 			__txMainScope_2 __txMainScope_2_ctx = (__txMainScope_2)_stateMgrs[2];
@@ -1061,8 +1059,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			if(IsDebugged) { return Microsoft.XLANGs.Core.StopConditions.InBreakpoint; }
 					goto case 3;					
 				case 3: 
-			insertionSucceeded = _stateSucceeded[3];
-			if (!insertionSucceeded)
+			if (!_stateSucceeded[3])
 			{
 					if (!PostProgressInc(__segment, __currentContext, 7)) return Microsoft.XLANGs.Core.StopConditions.Paused;
 					goto case 7;
@@ -1147,7 +1144,6 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			}
 			public override void Finally()
 			{
-				ParallelCompensate service = (ParallelCompensate)_service;
 				base.Finally();
 			}
 		}
@@ -1203,7 +1199,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			public override int CompensationSegment { get { return 5; }}
 			public override bool OnError()
 			{
-				((Microsoft.XLANGs.Core.Context)this).Finally();
+				Finally();
 				return false;
 			}
 		}
@@ -1231,7 +1227,7 @@ new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operat
 			public override int CompensationSegment { get { return -1; }}
 			public override bool OnError()
 			{
-				((Microsoft.XLANGs.Core.Context)this).Finally();
+				Finally();
 				return false;
 			}
 		}
