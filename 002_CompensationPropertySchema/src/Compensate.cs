@@ -467,8 +467,7 @@ namespace Compensation
         {
             get
             {
-                object[] __ret = null;
-                return __ret;
+                return null;
             }
         }
 
@@ -762,12 +761,10 @@ namespace Compensation
         {
             get
             {
-                object[] __retSubInfo;
                 object[] iInfo0 = new object[]{_portInfo[0], 0, _predicates0, -1, true};
-                __retSubInfo = new object[]{ 
+                return new object[]{ 
                     iInfo0
                     };
-                return __retSubInfo;
             }
         }
 
